@@ -1,0 +1,16 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty component. It has no fields and does nothing in Start or Update.
+/// </summary>
+public class asdd : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	}
+}
