@@ -1096,18 +1096,19 @@ public class Solbitsol : MonoBehaviour
                                 break;
                         }
                     }
-                    // Unlike the player 1 case, this path does not clear mehbool2, so the
-                    // unguarded block below can also run in the same frame.
+                    // As in the player 1 case, clearing mehbool2 keeps the unguarded block below
+                    // from sending a second outcome in the same frame.
                     Stre.player2strM();
                     Stre.player2staM();
+                    mehbool2 = false;
                     hamgaa1 = false;
                     Invoke("old2", 2f);
                 }
                 if (mehbool2)
                 {
-                    // The unguarded player 2 throw is weighted by Stre.sta1 as written. The bands
-                    // and odds match the player 1 table.
-                    if (Stre.sta1 > 0.9f)
+                    // The unguarded player 2 throw is weighted by its own stamina, Stre.sta2. The
+                    // bands and odds match the player 1 table.
+                    if (Stre.sta2 > 0.9f)
                     {
                         int roll = Random.Range(0, 20);
                         switch (roll)
@@ -1180,7 +1181,7 @@ public class Solbitsol : MonoBehaviour
                                 break;
                         }
                     }
-                    else if (Stre.sta1 > 0.7f)
+                    else if (Stre.sta2 > 0.7f)
                     {
                         int roll = Random.Range(0, 20);
                         switch (roll)
@@ -1253,7 +1254,7 @@ public class Solbitsol : MonoBehaviour
                                 break;
                         }
                     }
-                    else if (Stre.sta1 > 0.4f)
+                    else if (Stre.sta2 > 0.4f)
                     {
                         int roll = Random.Range(0, 20);
                         switch (roll)
