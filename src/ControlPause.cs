@@ -28,4 +28,13 @@ public class ControlPause : MonoBehaviour
         }
         
     }
+
+    /// <summary>
+    /// Ends the pause: the un-pausing half of pause().
+    /// </summary>
+    public void off()
+    {
+        Time.timeScale = 1;
+        pauseObj.SetActive(false);
+    }
 }

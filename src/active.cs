@@ -4,7 +4,7 @@ using System;
 public class active : MonoBehaviour {
 	public GameObject d;
 	public PointSystem pSys;
-	public Pause pause;
+	public ControlPause pause;
 	public Text txt1;
 	public Text txt2;
 	public Text txt3;
