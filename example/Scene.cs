@@ -14,9 +14,12 @@ public static class Scene
 	/// </summary>
 	public static T ui<T> (T component) {
 		foreach (FieldInfo f in typeof(T).GetFields ()) {
-			if (f.GetValue (component) == null && f.FieldType == typeof(Text)) {
+			if (f.GetValue (component) != null) {
+				continue;
+			}
+			if (f.FieldType == typeof(Text)) {
 				f.SetValue (component, new GameObject ().AddComponent<Text> ());
-			} else if (f.GetValue (component) == null && f.FieldType == typeof(Slider)) {
+			} else if (f.FieldType == typeof(Slider)) {
 				f.SetValue (component, new GameObject ().AddComponent<Slider> ());
 			}
 		}
