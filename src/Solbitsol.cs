@@ -1099,7 +1099,7 @@ public class Solbitsol : MonoBehaviour
                     // As in the player 1 case, clearing mehbool2 keeps the unguarded block below
                     // from sending a second outcome in the same frame.
                     Stre.player2strM();
-                    Stre.player2staM();
+                    Stre.player2sta();
                     mehbool2 = false;
                     hamgaa1 = false;
                     Invoke("old2", 2f);
@@ -1386,7 +1386,7 @@ public class Solbitsol : MonoBehaviour
                     {
                         if (Stre.sta1 * _player1.getStrength() < Stre.sta2 * _player2.getStrength())
                         {
-                            if (AnimPlMeh2 == 0)
+                            if (AnimPlMeh2 / 10 == 0)
                             {
                                 Stre.meh1 = true;
                                 sendMeh(1, AnimPlMeh1, 1);
@@ -1405,7 +1405,7 @@ public class Solbitsol : MonoBehaviour
                         }
                         else
                         {
-                            if (AnimPlMeh1 > 0)
+                            if (AnimPlMeh1 / 10 > 0)
                             {
                                 Stre.meh1 = true;
                                 sendMeh(1, AnimPlMeh1, 1);

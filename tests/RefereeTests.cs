@@ -48,6 +48,19 @@ public class RefereeTests : Scenes {
 		Assert.Equal (1, m.solbi.AnimPlAlhaa2);
 	}
 
+	[Theory]
+	[InlineData (1f, 4, 42, 2)]
+	[InlineData (0.1f, 42, 4, 1)]
+	public void TheStrongerSideThrowsOnlyWithATwoDigitCode (float sta1, int code1, int code2, int thrower) {
+		Match m = playing ();
+		m.stre.sta1 = sta1;
+		m.solbi.AnimPlMeh1 = code1;
+		m.solbi.AnimPlMeh2 = code2;
+		Host.Frame (Program.frame);
+		Assert.Equal (thrower == 1, m.solbi.mehbool1);
+		Assert.Equal (thrower == 2, m.solbi.mehbool2);
+	}
+
 	[Fact]
 	public void AnUnknownThrowCodeCostsStrengthAndStamina () {
 		Match m = playing ();
