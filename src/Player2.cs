@@ -5,10 +5,12 @@ using UnityEngine;
 /// </summary>
 public class Player2 : MonoBehaviour {
 	public int Strength;
+	public int Speed;
 	public int Weight;
 
 	void Awake () {
 		Strength = PlayerPrefs.GetInt ("StrengthP");
+		Speed = PlayerPrefs.GetInt ("SpeedP");
 		Weight = PlayerPrefs.GetInt ("WeightP");
 	}
 

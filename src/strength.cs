@@ -307,7 +307,7 @@ public class strength : MonoBehaviour {
 			meh1 = false;
 		}
 		if (meh2 == true) {	
-			speed1 = _player1.Speed * sta1 / 100f;
+			speed1 = _player2.Speed * sta2 / 100f;
 			if (speed1 < 0.6f) {
 				speed1 = 0.6f;
 			}
@@ -334,7 +334,7 @@ public class strength : MonoBehaviour {
 				animator.speed = speed1;
 				animator1.speed = speed1;
 			}
-		} else {
+		} else if (animator1.GetCurrentAnimatorStateInfo (0).IsTag ("meh") == false) {
 			animator.speed = 1;
 			animator1.speed = 1;
 		}

@@ -129,6 +129,18 @@ public class MatchTests : Scenes {
 	}
 
 	[Fact]
+	public void AThrowIsSlowedAndPlayerTwosThrowPlaysAtItsOwnSpeed () {
+		PlayerPrefs.SetInt ("SpeedP", 70);
+		Match m = playing ();
+		m.animator2.stateTag = "meh";
+		Host.Frame (Program.frame);
+		Assert.Equal (0.07f, m.animator1.speed);
+		m.stre.meh2 = true;
+		Host.Frame (Program.frame);
+		Assert.Equal (0.7f, m.stre.speed1, 3);
+	}
+
+	[Fact]
 	public void TheCpuActsOnlyOutsideTheTutorialAndBluetoothMode () {
 		Assert.False (cpuActs (0, false));
 		Assert.False (cpuActs (1, true));
