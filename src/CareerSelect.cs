@@ -13,8 +13,8 @@ public class CareerSelect : MonoBehaviour
 	{
 		next.GetComponent<CareerPlayer>().CarName.text = CareerName.text;
 		// ind counts opponents already beaten in this career for this slot, from 0 to 11; a
-		// missing key gives 0.
-		ind = PlayerPrefs.GetInt(CareerName.text + PlayerPrefs.GetInt("PI"));
+		// missing key gives 0, and wins past the eleventh still show 11.
+		ind = Mathf.Min(PlayerPrefs.GetInt(CareerName.text + PlayerPrefs.GetInt("PI")), 11);
 		PlayerPrefs.SetString("currentCareer", CareerName.text);
 		// Eleven opponents fill the slider, so 4 wins gives 0.36.
 		percentSlider.value = (float)ind / 11f;
@@ -38,8 +38,9 @@ public class CareerSelect : MonoBehaviour
 	{
 		ooroo.SetActive(false);
 		next.SetActive(true);
-		// With ind 4 the CPU index is 6, the blue row.
-		CPN.setCPUPlayer(10 - ind, pageIndex);
+		// With ind 4 the CPU index is 6, the blue row; with all 11 beaten, the last opponent (0)
+		// again.
+		CPN.setCPUPlayer(Mathf.Max(10 - ind, 0), pageIndex);
 	}
 
 	public void back()

@@ -52,9 +52,9 @@ public class active : MonoBehaviour {
 			// The career key is currentCareer plus PI, e.g. "8kyu" with PI 0 gives "8kyu0"; each
 			// win adds one to it.
 			PlayerPrefs.SetInt (PlayerPrefs.GetString("currentCareer")+PlayerPrefs.GetInt("PI"),PlayerPrefs.GetInt (PlayerPrefs.GetString("currentCareer")+PlayerPrefs.GetInt("PI")) + 1);
-			// From 11 wins on, every further win passes this check again, so the next rank is
-			// reset to 0 and Belt goes up on each of them.
-			if(PlayerPrefs.GetInt (PlayerPrefs.GetString("currentCareer")+PlayerPrefs.GetInt("PI"))>=11){
+			// Only the eleventh win passes this check, so the next rank is opened and Belt goes up
+			// once; later wins in the same rank leave both as they are.
+			if(PlayerPrefs.GetInt (PlayerPrefs.GetString("currentCareer")+PlayerPrefs.GetInt("PI"))==11){
 				// The rank keys on the right all end in "0", so they match only when PI is 0; for
 				// any other PI no next rank is opened, though Belt still goes up.
 				if ("8kyu0".Equals(PlayerPrefs.GetString("currentCareer")+PlayerPrefs.GetInt("PI"))){
@@ -131,7 +131,7 @@ public class active : MonoBehaviour {
 		if(CareerMode){
 			// An ippon also counts as a career win, with the same 11-win rank step as in won().
 			PlayerPrefs.SetInt (PlayerPrefs.GetString("currentCareer")+PlayerPrefs.GetInt("PI"),PlayerPrefs.GetInt (PlayerPrefs.GetString("currentCareer")+PlayerPrefs.GetInt("PI")) + 1);
-			if(PlayerPrefs.GetInt (PlayerPrefs.GetString("currentCareer")+PlayerPrefs.GetInt("PI"))>=11){
+			if(PlayerPrefs.GetInt (PlayerPrefs.GetString("currentCareer")+PlayerPrefs.GetInt("PI"))==11){
 				if ("8kyu0".Equals(PlayerPrefs.GetString("currentCareer")+PlayerPrefs.GetInt("PI"))){
 					PlayerPrefs.SetInt("7kyu0",0);
 				}

@@ -82,7 +82,7 @@ public class MatchTests : Scenes {
 	}
 
 	[Fact]
-	public void TimeUpWinsForTheLeaderAndAnEleventhCareerWinRaisesTheBelt () {
+	public void TimeUpWinsForTheLeaderAndOnlyTheEleventhCareerWinRaisesTheBelt () {
 		PlayerPrefs.SetString ("currentCareer", "8kyu");
 		PlayerPrefs.SetInt ("8kyu0", 10);
 		Match m = playing (3);
@@ -94,6 +94,13 @@ public class MatchTests : Scenes {
 		Assert.Equal (1, PlayerPrefs.GetInt ("Won0"));
 		Assert.Equal (100, PlayerPrefs.GetInt ("Cash0"));
 		Assert.Equal (11, PlayerPrefs.GetInt ("8kyu0"));
+		Assert.Equal (1, PlayerPrefs.GetInt ("Belt0"));
+
+		PlayerPrefs.SetInt ("7kyu0", 5);
+		m.act.won ();
+		m.act.ippon ();
+		Assert.Equal (13, PlayerPrefs.GetInt ("8kyu0"));
+		Assert.Equal (5, PlayerPrefs.GetInt ("7kyu0"));
 		Assert.Equal (1, PlayerPrefs.GetInt ("Belt0"));
 	}
 

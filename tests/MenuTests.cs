@@ -19,6 +19,14 @@ public class MenuTests : Scenes {
 		Assert.True (menu.next.activeSelf);
 		Assert.Equal ("Dimitri PETERS", PlayerPrefs.GetString ("NameP"));
 		Assert.InRange (PlayerPrefs.GetInt ("StrengthP"), 60, 64);
+
+		PlayerPrefs.SetInt ("8kyu0", 12);
+		menu.panel.SetActive (true);
+		Host.Frame (Program.frame);
+		Assert.Equal (1, menu.select.percentSlider.value);
+		Assert.Equal (Color.green, menu.select.backList [0].color);
+		menu.select.ok ();
+		Assert.Equal ("Henk GROL", PlayerPrefs.GetString ("NameP"));
 	}
 
 	[Fact]
