@@ -117,9 +117,9 @@ public class active : MonoBehaviour {
 		}
 	}
 	public void ippon(){
-		// Unlike won(), these keys are fixed to player 0 and do not use PI.
-		txt1.text = String.Format("{0}",PlayerPrefs.GetInt ("Won0"));
-		txt2.text = String.Format("{0}+1",PlayerPrefs.GetInt ("WonByIppon0"));
+		// As in won(), these keys are suffixed with the PI slot.
+		txt1.text = String.Format("{0}",PlayerPrefs.GetInt ("Won"+PlayerPrefs.GetInt("PI")));
+		txt2.text = String.Format("{0}+1",PlayerPrefs.GetInt ("WonByIppon"+PlayerPrefs.GetInt("PI")));
 		if(!BlueMode){
 			txt3.text = ""+150;
 			// An ippon pays 150, against 100 for a plain win, and only outside BlueMode.
@@ -127,7 +127,7 @@ public class active : MonoBehaviour {
 		}else{
 			txt3.text = ""+0;
 		}
-		PlayerPrefs.SetInt ("WonByIppon0",PlayerPrefs.GetInt ("WonByIppon0")+1);
+		PlayerPrefs.SetInt ("WonByIppon"+PlayerPrefs.GetInt("PI"),PlayerPrefs.GetInt ("WonByIppon"+PlayerPrefs.GetInt("PI"))+1);
 		if(CareerMode){
 			// An ippon also counts as a career win, with the same 11-win rank step as in won().
 			PlayerPrefs.SetInt (PlayerPrefs.GetString("currentCareer")+PlayerPrefs.GetInt("PI"),PlayerPrefs.GetInt (PlayerPrefs.GetString("currentCareer")+PlayerPrefs.GetInt("PI")) + 1);
@@ -188,9 +188,9 @@ public class active : MonoBehaviour {
 		}
 	}
 	public void lose(){
-		// A loss only shows player 0's totals and a reward of 0; nothing is saved.
-		txt1.text = String.Format("{0}",PlayerPrefs.GetInt ("Won0"));
-		txt2.text = String.Format("{0}",PlayerPrefs.GetInt ("WonByIppon0"));
+		// A loss only shows the PI slot's totals and a reward of 0; nothing is saved.
+		txt1.text = String.Format("{0}",PlayerPrefs.GetInt ("Won"+PlayerPrefs.GetInt("PI")));
+		txt2.text = String.Format("{0}",PlayerPrefs.GetInt ("WonByIppon"+PlayerPrefs.GetInt("PI")));
 		txt3.text = ""+0;
 	}
 	// Update is called once per frame	
