@@ -56,7 +56,7 @@ public class MenuTests : Scenes {
 		Assert.InRange (PlayerPrefs.GetInt ("WonP"), 50, 56);
 		Assert.Equal ("Khaibulaev TAGIR", PlayerPrefs.GetString ("NameP"));
 
-		names.setCPUPlayer1 (1, 101, 50, 60, 3);
+		names.setCPUPlayer1 (1, 102, 50, 60, 3);
 		Assert.Equal (100, PlayerPrefs.GetInt ("StrengthP"));
 		Assert.InRange (PlayerPrefs.GetInt ("SpeedP"), 48, 51);
 		Assert.Equal (3, PlayerPrefs.GetInt ("BeltP"));
