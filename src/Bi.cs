@@ -172,8 +172,8 @@ public class Bi : MonoBehaviour
     {
         if (!blueTooth)
         {
-            // Step 2 accepts this swipe but never advances tut, so the tutorial stays on step 2
-            // from here.
+            // Step 2 accepts this swipe without advancing tut: two of them make code 22, and
+            // Solbitsol.sendMeh ends the tutorial when that seoi starts.
             if (tut == 2)
             {
                 solbi.addPl1M(2);
