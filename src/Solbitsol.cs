@@ -323,13 +323,7 @@ public class Solbitsol : MonoBehaviour
                             case 8:
                                 sendMeh(1, AnimPlAlhaa1old, 4);
                                 break;
-                            // Runs before the dispatch checks so that mehPoss reflects the current
-                            // animator state in the same frame. A throw animation sets it false
-                            // and blocks a new throw from starting.
                             case 9:
-                                // A throw is dispatched only once a buffer holds a two-digit code
-                                // such as 42. A single digit waits here until the second press or
-                                // the noil reset.
                                 sendMeh(1, AnimPlAlhaa1old, 4);
                                 break;
                             case 10:
@@ -338,22 +332,14 @@ public class Solbitsol : MonoBehaviour
                             case 11:
                                 sendMeh(1, AnimPlAlhaa1old, 3);
                                 break;
-                            // The side with the lower stamina times strength product is checked
-                            // first. If that side has nothing buffered, the other side acts.
-                            // Example: 0.5 × 10 = 5 against 0.8 × 10 = 8 lets player 1 throw if
-                            // AnimPlMeh2 is 0, and otherwise player 2.
                             case 12:
                                 sendMeh(1, AnimPlAlhaa1old, 4);
                                 break;
                             case 13:
                                 sendMeh(1, AnimPlAlhaa1old, 4);
-                                // A meh value of 1 starts the throw. The outcome roll happens
-                                // later in pro1, using the code remembered in AnimPlAlhaa1old.
                                 break;
                             case 14:
                                 sendMeh(1, AnimPlAlhaa1old, 4);
-                                // This stops a pending old1 from an earlier throw from wiping the
-                                // code that was just stored.
                                 break;
                             case 15:
                                 sendMeh(1, AnimPlAlhaa1old, 4);
@@ -367,9 +353,6 @@ public class Solbitsol : MonoBehaviour
                             case 18:
                                 sendMeh(1, AnimPlAlhaa1old, 4);
                                 break;
-                            // This branch uses AnimPlMeh1 > 0 rather than == 0, so a lone first
-                            // digit from player 1 still takes the turn, and that one-digit code
-                            // goes to sendMeh.
                             case 19:
                                 sendMeh(1, AnimPlAlhaa1old, 4);
                                 break;
@@ -399,8 +382,6 @@ public class Solbitsol : MonoBehaviour
                                 break;
                             case 3:
                                 sendMeh(1, AnimPlAlhaa1old, 4);
-                                // Movement priority uses str rather than sta, with the same rule:
-                                // the weaker product goes first when it has input.
                                 break;
                             case 4:
                                 sendMeh(1, AnimPlAlhaa1old, 4);
@@ -423,7 +404,6 @@ public class Solbitsol : MonoBehaviour
                             case 10:
                                 sendMeh(1, AnimPlAlhaa1old, 3);
                                 break;
-                            // Runs after any movement has been sent in this frame.
                             case 11:
                                 sendMeh(1, AnimPlAlhaa1old, 3);
                                 break;
@@ -1361,11 +1341,11 @@ public class Solbitsol : MonoBehaviour
             }
         }
     }
-        /// <summary>
-        /// Runs 2 s after a throw resolves. It forgets player 1's last throw code so that a later
-        /// tagged state cannot reuse it.
-        /// </summary>
-        void old1()
+    /// <summary>
+    /// Runs 2 s after a throw resolves. It forgets player 1's last throw code so that a later
+    /// tagged state cannot reuse it.
+    /// </summary>
+    void old1()
     {
         AnimPlAlhaa1old = 0;
     }
@@ -1375,7 +1355,13 @@ public class Solbitsol : MonoBehaviour
     }
     void Update()
     {
+        // Runs before the dispatch checks so that mehPoss reflects the current
+        // animator state in the same frame. A throw animation sets it false
+        // and blocks a new throw from starting.
         pro1();
+        // A throw is dispatched only once a buffer holds a two-digit code
+        // such as 42. A single digit waits here until the second press or
+        // the noil reset.
         if (AnimPlMeh1 / 10 > 0 || AnimPlMeh2 /10 > 0)
         {
             if (Stre.nuhugd)
@@ -1384,14 +1370,22 @@ public class Solbitsol : MonoBehaviour
                 {
                     if (mehPoss)
                     {
+                        // The side with the higher stamina times strength product throws
+                        // first; when it holds no two-digit code, the other side throws.
+                        // Example: 0.5 × 10 = 5 against 0.8 × 10 = 8 lets player 2 throw if
+                        // AnimPlMeh2 holds a two-digit code, and otherwise player 1.
                         if (Stre.sta1 * _player1.getStrength() < Stre.sta2 * _player2.getStrength())
                         {
                             if (AnimPlMeh2 / 10 == 0)
                             {
                                 Stre.meh1 = true;
+                                // A meh value of 1 starts the throw. The outcome roll happens
+                                // later in pro1, using the code remembered in AnimPlAlhaa1old.
                                 sendMeh(1, AnimPlMeh1, 1);
                                 mehbool1 = true;
                                 AnimPlAlhaa1old = AnimPlMeh1;
+                                // This stops a pending old1 from an earlier throw from wiping the
+                                // code that was just stored.
                                 CancelInvoke("old1");
                             }
                             else
@@ -1432,6 +1426,8 @@ public class Solbitsol : MonoBehaviour
             {
                 if (InputTouch.Possible())
                 {
+                    // Movement priority uses str rather than sta, with the same rule:
+                    // the stronger product goes first when it has input.
                     if (Stre.str1 * _player1.getStrength() < Stre.str2 * _player2.getStrength())
                     {
                         if (AnimPlAlhaa2 == 0)
@@ -1454,6 +1450,7 @@ public class Solbitsol : MonoBehaviour
                             sendAlhaa(2);
                         }
                     }
+                    // Runs after any movement has been sent in this frame.
                     InputTouch.imPoss();
                 }
             }
