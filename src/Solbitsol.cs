@@ -175,8 +175,7 @@ public class Solbitsol : MonoBehaviour
             if (player == 1 )
             {
                 // Codes 3 and 4 are accepted but do nothing. The buffer is still cleared below.
-                int alhaa = AnimPlAlhaa1;
-                switch (alhaa)
+                switch (AnimPlAlhaa1)
                 {
                     case 1:
                         InputTouch.uragshaP1();
@@ -273,9 +272,8 @@ public class Solbitsol : MonoBehaviour
     /// </summary>
     void pro1()
     {
-        AnimatorStateInfo state = animator.GetCurrentAnimatorStateInfo(0);
         // Only layer 0 is inspected. Tags on other layers have no effect here.
-        if (state.IsTag("meh") )
+        if (animator.GetCurrentAnimatorStateInfo(0).IsTag("meh") )
         {
             mehPoss = false;
             if (!cpuMode)
@@ -845,8 +843,7 @@ public class Solbitsol : MonoBehaviour
         }
         else
         {
-            AnimatorStateInfo state1 = animator.GetCurrentAnimatorStateInfo(0);
-            if (state1.IsTag("meh1"))
+            if (animator.GetCurrentAnimatorStateInfo(0).IsTag("meh1"))
             {
                 mehPoss = false;
                 // Player 2 throw while player 1 is guarding. It mirrors the player 1 case with the
