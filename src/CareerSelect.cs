@@ -17,7 +17,7 @@ public class CareerSelect : MonoBehaviour
 		ind = Mathf.Min(PlayerPrefs.GetInt(CareerName.text + PlayerPrefs.GetInt("PI")), 11);
 		PlayerPrefs.SetString("currentCareer", CareerName.text);
 		// Eleven opponents fill the slider, so 4 wins gives 0.36.
-		percentSlider.value = (float)ind / 11f;
+		percentSlider.value = ind / 11f;
 		for (int i = 0; i < 11 - ind; i++)
 		{
 			// Rows are ordered from last opponent to first: with ind 4, rows 0-6 are grey, row 6

@@ -91,14 +91,14 @@ public class strength : MonoBehaviour {
 	public void player1strM(){
 		// Example: opponent Strength 50, own Strength 50, Weight 80 gives 50/4000 = 0.0125. A zero
 		// divisor gives infinity, which the clamp turns into 0.
-		str1 -= (float)_player2.Strength / (float)(_player1.Strength * _player1.Weight);
+		str1 -= (float)_player2.Strength / (_player1.Strength * _player1.Weight);
 	
 		if (str1 < 0) {
 			str1 = 0;
 		}
 	}
 	public void player2strM(){		
-		str2 -= (float)_player1.Strength /(float)( _player2.Strength * _player2.Weight);
+		str2 -= (float)_player1.Strength /( _player2.Strength * _player2.Weight);
 	
 		if (str2 < 0) {
 			str2 = 0;
@@ -106,14 +106,14 @@ public class strength : MonoBehaviour {
 	}
 	public void player1strA(){		
 		// Half the drain of player1strM for the same players.
-		str1 -= (float)_player2.Strength / (float)(_player1.Strength * _player1.Weight*2);
+		str1 -= (float)_player2.Strength / (_player1.Strength * _player1.Weight*2);
 	
 		if (str1 < 0) {
 			str1 = 0;
 		}
 	}
 	public void player2strA(){		
-		str2 -= (float)_player1.Strength / (float)(_player2.Strength * _player2.Weight*2);
+		str2 -= (float)_player1.Strength / (_player2.Strength * _player2.Weight*2);
 		if (str2 < 0) {
 			str2 = 0;
 		}
