@@ -58,7 +58,7 @@ public class strength : MonoBehaviour {
 	public bool meh2;
 	public float speed1 = 1;
 	public bool anSp;
-	private int k ;
+	private int scoreCall;
 	public Solbitsol solbi;
 
 
@@ -346,9 +346,9 @@ public class strength : MonoBehaviour {
 			if (animator.GetCurrentAnimatorStateInfo (0).IsTag ("noreplay") == true) {
 				Invoke ("replay", 2.2f);
 
-				k = 6;
-				// k is read when vnelgee fires, so a second scheduling before then would overwrite
-				// it.
+				scoreCall = 6;
+				// scoreCall is read when vnelgee fires, so a second scheduling before then would
+				// overwrite it.
 				Invoke ("vnelgee", 2.2f);
 				nFalse();
 				anSp=true;
@@ -356,7 +356,7 @@ public class strength : MonoBehaviour {
 			if (animator.GetCurrentAnimatorStateInfo (0).IsTag ("replay2") == true) {
 				Invoke ("replay", 2f);
 
-				k = 1;
+				scoreCall = 1;
 				Invoke ("vnelgee", 2f);
 				nFalse();
 				anSp=true;
@@ -365,7 +365,7 @@ public class strength : MonoBehaviour {
 				Invoke ("replay", 1.8f);
 
 				Invoke ("vnelgee", 1.8f);	
-				k = 2;
+				scoreCall = 2;
 				nFalse ();
 				anSp=true;
 			}
@@ -373,7 +373,7 @@ public class strength : MonoBehaviour {
 				Invoke ("replay", 1f);
 
 				Invoke ("vnelgee", 1f);
-				k = 3;
+				scoreCall = 3;
 				nFalse();
 				anSp=true;
 			}
@@ -381,7 +381,7 @@ public class strength : MonoBehaviour {
 	}
 
 	void vnelgee(){
-		switch (k) {
+		switch (scoreCall) {
 		case 1:
 			pSystem.Yuko ();
 			break;
